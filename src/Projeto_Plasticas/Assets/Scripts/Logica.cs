@@ -679,13 +679,13 @@ public class Logica : MonoBehaviour {
 				}
 				tempo_comparador--;
 			}
-			if (SalvarScore == true) {			
-				PlayerPrefs.SetInt ("savScore", score);
-				SalvarScore = false;
-			}
 		} else {
 			SalvarScore = true;
 			Invoke("CenaPos", 2.7f);
+		}
+		if (SalvarScore == true) {			
+			PlayerPrefs.SetInt ("savScore", score);
+			SalvarScore = false;
 		}
 	}
 
