@@ -151,7 +151,7 @@ public class Logica : MonoBehaviour {
 			
 			Ray ray = new Ray ();
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-			RaycastHit2D hit = (Physics2D.Raycast (ray.origin, ray.direction));
+			RaycastHit2D hit = Physics2D.Raycast (ray.origin, ray.direction);
 			
 			if (hit.collider != null && (hit.collider.gameObject.name == todos_objetos [0].name || hit.collider.gameObject.name == todos_objetos [1].name || hit.collider.gameObject.name == todos_objetos [2].name || hit.collider.gameObject.name == todos_objetos [3].name || hit.collider.gameObject.name == todos_objetos [4].name || hit.collider.gameObject.name == todos_objetos [5].name || hit.collider.gameObject.name == todos_objetos [6].name)){
 				 
@@ -173,7 +173,7 @@ public class Logica : MonoBehaviour {
 		if(tempo_falta > 0){
 			tempo_falta -= Time.deltaTime;
 			tempo_restante = (int)tempo_falta;
-			displayTempo.text = ((int)tempo_restante).ToString ();
+			displayTempo.text = tempo_restante.ToString ();
 
 			if ( tempo_comparador == tempo_restante){
 				
