@@ -149,8 +149,7 @@ public class Logica : MonoBehaviour {
 		
 		if (Input.GetMouseButtonDown(0)){
 			
-			Ray ray = new Ray ();
-			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast (ray.origin, ray.direction);
 			
 			if (hit.collider != null && (hit.collider.gameObject.name == todos_objetos [0].name || hit.collider.gameObject.name == todos_objetos [1].name || hit.collider.gameObject.name == todos_objetos [2].name || hit.collider.gameObject.name == todos_objetos [3].name || hit.collider.gameObject.name == todos_objetos [4].name || hit.collider.gameObject.name == todos_objetos [5].name || hit.collider.gameObject.name == todos_objetos [6].name)){
